@@ -254,7 +254,7 @@ namespace ProgrammingTools.Classes
 
             sb.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?><catalog><cd><title>Empire Burlesque</title><artist>Bob Dylan</artist><country>USA</country><year>1985</year></cd><cd><title>Hide your heart</title><artist>Bonnie Tyler</artist><country>UK</country><year>1988</year></cd></catalog>");
 
-            sbr.AppendLine("<?xml version=\"1.0\" encoding=\"UTF-48\"?>");
+            sbr.AppendLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
             sbr.AppendLine("<catalog>");
             sbr.AppendLine("  <cd>");
             sbr.AppendLine("    <title>Empire Burlesque</title>");
@@ -325,10 +325,10 @@ namespace ProgrammingTools.Classes
             var sb = new StringBuilder();
             var sbr = new StringBuilder();
 
-            // Only the whitespace between the var tokens disappears in the output. The space
-            // inside "var 99" and "var 4" stays.
-            sb.AppendLine("var1 var2  var 99");
-            sb.Append("var 3 var 4");
+            // Only the tabs between the var tokens disappear in the output. The space inside
+            // "var 99" and "var 4" stays.
+            sb.AppendLine("var1\tvar2\t\tvar 99");
+            sb.Append("var 3\tvar 4");
 
             sbr.AppendLine("var1var2var 99");
             sbr.Append("var 3var 4");
