@@ -4,7 +4,7 @@ namespace ProgrammingTools
     using Newtonsoft.Json;
     using ProgrammingTools.Classes;
     using ProgrammingTools.Classes.Setting;
-    using Hardcodet.Wpf.TaskbarNotification;
+    using TaskbarIcon = H.NotifyIcon.TaskbarIcon;
     using StickyWindows.WPF;
     using System;
     using System.Collections.Specialized;
