@@ -31,7 +31,7 @@ namespace ProgrammingTools.Classes
             is_test = false;
 
             ProjectID = Enums.projectID.ProgrammingTools; // standaard
-            appVersion = (decimal)2.4;
+            appVersion = 2.4m;
             appName = "ProgrammingTools";
             appEmail = "info@sample-studio.example";
             appUrl = "https://www.sample-studio.example";
