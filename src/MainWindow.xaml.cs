@@ -714,8 +714,7 @@ namespace ProgrammingTools
             }
             else
             {
-                // Light background is plain white.
-                this.Background = new SolidColorBrush(Color.FromRgb(255, 255, 255));
+                this.Background = new SolidColorBrush(Colors.White);
             }
 
             // Teveel werk voor nog iets anders, toggle is menuknopje
